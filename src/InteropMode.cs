@@ -1,0 +1,8 @@
+namespace PrireNor.PM.BusinessEntities
+{
+    public enum InteropMode
+    {
+        XPDL,
+        Visio
+    }
+}
