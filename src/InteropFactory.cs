@@ -11,7 +11,7 @@ namespace PrireNor.PM.Interop
             {
                 // XPDL gets a fresh XPDLInteropManager on every call, so no state is shared
                 // between callers.
-                case InteropMode.XPDL: return (IInteropManager)new PrireNor.PM.Interop.XPDL.XPDLInteropManager();
+                case InteropMode.XPDL: return new PrireNor.PM.Interop.XPDL.XPDLInteropManager();
 
                 case InteropMode.Visio:
                     // Visio is a declared mode, yet choosing it always throws
