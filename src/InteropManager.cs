@@ -45,8 +45,7 @@ namespace PrireNor.PM.Interop
             // A new handler is built per call, so changing InteropMode takes effect on the next
             // import or export.
             IInteropManager interopManager = f.createInterop(this.interopMode);
-            BusinessProcessDiagram result = interopManager.import(importPath, project);
-            return result;
+            return interopManager.import(importPath, project);
         }
 
         /// <summary>
